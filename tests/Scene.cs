@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Loads scenes with play's builders and sends host events as the start does.</summary>
+static class Scene
+{
+    /// <summary>An empty store, then the named scene; a Game level first gets the Menu's first launch.</summary>
+    public static void Fresh(string scene, int level = 0)
+    {
+        PlayerPrefs.DeleteAll();
+        if (scene == "Game")
+            Host.Load("Menu");
+        Host.Load(scene, level);
+    }
+
+    public static void Send(params string[] lines)
+    {
+        foreach (string line in lines)
+            Assert.Equal("", Host.Line(line));
+    }
+
+    public static T Get<T>(string name) where T : class { return Engine.Find(name).GetComponent<T>(); }
+
+    public static string Text(string name) { return Get<Text>(name).text; }
+}
