@@ -7,11 +7,11 @@ using Xunit;
 /// <summary>Loads scenes with play's builders and sends host events as the start does.</summary>
 static class Scene
 {
-    /// <summary>An empty store, then the named scene; a Game level first gets the Menu's first launch.</summary>
+    /// <summary>An empty store, then the named scene; the others than Menu come after the Menu's first launch.</summary>
     public static void Fresh(string scene, int level = 0)
     {
         PlayerPrefs.DeleteAll();
-        if (scene == "Game")
+        if (scene != "Menu")
             Host.Load("Menu");
         Host.Load(scene, level);
     }
