@@ -65,7 +65,7 @@ public static class Host
                     Image i => "image fill " + i.fillAmount + (i.sprite != null ? " sprite " + i.sprite.name : "") + (i.enabled ? "" : " off"),
                     Button b => "button " + (b.enabled ? "on" : "off"),
                     Canvas v => "canvas " + (v.enabled ? "on" : "off"),
-                    Animator a when a.lastTrigger != null => "animator " + a.lastTrigger,
+                    Animator a => "animator " + (a.lastTrigger ?? "-") + " at " + a.transform.position,
                     Show_Inter_Ads ads => "interstitial " + (ads.interstitial == null ? "none" : ads.interstitial.state),
                     _ => null,
                 };

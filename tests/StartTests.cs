@@ -21,7 +21,7 @@ public class StartTests
         Send("Player End_Player_Summon", "Boss End_Boss_Summon", "Player Attack_Combo_Player", "Boss OnTriggerEnter2D Player_Attack", "wait 0.1");
         string screen = Host.Line("show");
         Assert.Contains("Boss_Health: slider 9700/10000\n", screen);
-        Assert.Contains("Player: animator Attack 1\n", screen);
+        Assert.Contains("Player: animator Attack 1 at (-6, -2.6, 0)\n", screen);
         Assert.Equal("no object Nobody\n", Host.Line("Nobody Attack"));
     }
 }
