@@ -66,6 +66,7 @@ public static class Host
                     Button b => "button " + (b.enabled ? "on" : "off"),
                     Canvas v => "canvas " + (v.enabled ? "on" : "off"),
                     Animator a => "animator " + (a.lastTrigger ?? "-") + " at " + a.transform.position,
+                    Collider2D when go.GetComponent<Animator>() == null => "at " + go.transform.position,
                     Show_Inter_Ads ads => "interstitial " + (ads.interstitial == null ? "none" : ads.interstitial.state),
                     _ => null,
                 };
