@@ -389,19 +389,12 @@ public class BossFightTests
     [Fact]
     public void Interstitial_shows_on_about_one_win_in_three_and_is_destroyed_only_then()
     {
-        int shown = 0;
-        for (int run = 0; run < 30; run++)
+        int shown = Interstitials_Shown(30, () =>
         {
             Begin(1);
             Win();
             Send("Boss AddWin_For_Gamecontroller", "GameController OnDesTroy_Ads");
-            var ad = Get<Show_Inter_Ads>("GameController").interstitial;
-            if (ad != null)
-            {
-                Assert.Equal("destroyed", ad.state);
-                shown++;
-            }
-        }
+        }, "GameController");
         Assert.InRange(shown, 1, 29);
     }
 }

@@ -182,19 +182,12 @@ public class PlanetRunTests
     [Fact]
     public void Interstitial_shows_on_about_half_the_losses_and_is_destroyed_only_then()
     {
-        int shown = 0;
-        for (int run = 0; run < 20; run++)
+        int shown = Interstitials_Shown(20, () =>
         {
             Arrive();
             Strike(0);
             Send("Planet Lost_Game", "Player OnDesTroy_Ads");
-            var ad = Get<Show_Menu_Ads>("Show_Menu_Ads").interstitial;
-            if (ad != null)
-            {
-                Assert.Equal("destroyed", ad.state);
-                shown++;
-            }
-        }
+        }, "Show_Menu_Ads");
         Assert.InRange(shown, 1, 19);
     }
 

@@ -25,4 +25,24 @@ static class Scene
     public static T Get<T>(string name) where T : class { return Engine.Find(name).GetComponent<T>(); }
 
     public static string Text(string name) { return Get<Text>(name).text; }
+
+    /// <summary>
+    /// Plays a result `runs` times, each ending with the ad clean-up; each interstitial shown must then
+    /// be destroyed. Gives how many were shown.
+    /// </summary>
+    public static int Interstitials_Shown(int runs, System.Action result, string holder)
+    {
+        int shown = 0;
+        for (int run = 0; run < runs; run++)
+        {
+            result();
+            var ad = Get<Show_Inter_Ads>(holder).interstitial;
+            if (ad != null)
+            {
+                Assert.Equal("destroyed", ad.state);
+                shown++;
+            }
+        }
+        return shown;
+    }
 }

@@ -22,9 +22,7 @@ namespace GoogleMobileAds.Api
     {
         /// <summary>none, loaded, shown or destroyed.</summary>
         public string state = "none";
-        public readonly string adUnitId;
-
-        public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
+        public InterstitialAd(string adUnitId) { }
 
         public void LoadAd(AdRequest request) { state = "loaded"; }
         public bool IsLoaded() { return state == "loaded"; }

@@ -56,11 +56,7 @@ namespace UnityEngine
         public static Quaternion identity { get { return new Quaternion(); } }
     }
 
-    public struct Color
-    {
-        public float r, g, b, a;
-        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-    }
+    public struct Color { }
 
     public static class Mathf
     {
