@@ -87,7 +87,7 @@ namespace UnityEngine
             return null;
         }
 
-        /// <summary>Calls the named method, public or private, on each script of this object.</summary>
+        /// <summary>Calls the named method, public or private, on each script of this object; none is an error.</summary>
         public void SendMessage(string methodName, object value = null)
         {
             bool received = false;
@@ -95,7 +95,7 @@ namespace UnityEngine
                 if (c is MonoBehaviour)
                     received |= Engine.Call(c, methodName, value);
             if (!received)
-                Console.WriteLine("SendMessage " + methodName + " has no receiver!");
+                throw new MissingMethodException("SendMessage " + methodName + " has no receiver!");
         }
     }
 
