@@ -39,6 +39,9 @@ public static class Host
             return "no object " + words[0] + "\n";
         if (words.Length < 2)
             return "usage: OBJECT METHOD [ARG]\n";
+        // A tap on a button that its script has turned off reaches nothing.
+        if (Scenes.clicks.TryGetValue(words[0] + " " + words[1], out Button button) && !button.enabled)
+            return button.gameObject.name + ": button off\n";
         object arg = null;
         if (words.Length > 2)
             arg = (object)Engine.Find(words[2])?.GetComponent<Collider2D>() ?? words[2];
@@ -65,7 +68,10 @@ public static class Host
                     Image i => "image fill " + i.fillAmount + (i.sprite != null ? " sprite " + i.sprite.name : "") + (i.enabled ? "" : " off"),
                     Button b => "button " + (b.enabled ? "on" : "off"),
                     Canvas v => "canvas " + (v.enabled ? "on" : "off"),
-                    Animator a => "animator " + (a.lastTrigger ?? "-") + " at " + a.transform.position,
+                    Animator a => "animator " + (a.lastTrigger ?? "-") + " at " + a.transform.position
+                        + (a.runtimeAnimatorController != null ? " controller " + a.runtimeAnimatorController.name : ""),
+                    Camera => "camera at " + go.transform.position,
+                    SpriteRenderer r => "sprite " + (r.sprite != null ? r.sprite.name : "-") + " at " + go.transform.position,
                     Collider2D when go.GetComponent<Animator>() == null => "at " + go.transform.position,
                     Show_Inter_Ads ads => "interstitial " + (ads.interstitial == null ? "none" : ads.interstitial.state),
                     _ => null,

@@ -7,12 +7,13 @@ public static class Program
     public static int Main(string[] args)
     {
         Scenes.Register();
-        if (args.Length == 0 || !Engine.scenes.ContainsKey(args[0]))
+        int level = 0;
+        if (args.Length == 0 || !Engine.scenes.ContainsKey(args[0]) || args.Length > 1 && !int.TryParse(args[1], out level))
         {
             Console.WriteLine("usage: play SCENE [LEVEL]   SCENE: " + string.Join(", ", Engine.scenes.Keys));
             return 2;
         }
-        Host.Load(args[0], args.Length > 1 ? int.Parse(args[1]) : 0);
+        Host.Load(args[0], level);
         Console.WriteLine("loaded " + args[0]);
         string line;
         while ((line = Console.ReadLine()) != null)

@@ -1,5 +1,6 @@
 // The three scenes as their scene files would hold them: each object, its components and inspector
 // values. Art is named blank placeholders.
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -7,6 +8,9 @@ using UnityEngine.UI;
 
 public static class Scenes
 {
+    /// <summary>Each script-locked button's OnClick, as the scene file lists it: the host line a tap sends.</summary>
+    public static readonly Dictionary<string, Button> clicks = new Dictionary<string, Button>();
+
     public static void Register()
     {
         Engine.scenes["Menu"] = Menu;
@@ -79,6 +83,9 @@ public static class Scenes
         shop.increase_Skill_Button = buttons.Select(b => b.AddComponent<Button>()).ToArray();
         foreach (Button button in shop.increase_Skill_Button)
             button.enabled = false;
+        string[] purchases = { "Health", "Mana", "Ball_Skill", "BigBoom_Skill", "Kame_Skill", "Sayia_Skill" };
+        for (int i = 0; i < purchases.Length; i++)
+            clicks["Upgrades_Shop " + purchases[i]] = shop.increase_Skill_Button[i];
         shop.need_Gold_Text = slots.Select(s => Text(s + "_Price")).ToArray();
         shop.increase_Skill_Text = new[] { Text("Health"), Text("Mana"), Text("Saiyan"), Text("Saiyan_Power") };
         shop.current_Level_Text = new[] { Text("Health_Level"), Text("Mana_Level") };
@@ -95,6 +102,7 @@ public static class Scenes
         GameObject save = Make("Save_Button");
         shop.saveGameButton = save.AddComponent<Button>();
         shop.saveGameButton.enabled = false;
+        clicks["Upgrades_Shop SaveGame"] = shop.saveGameButton;
         shop.saveGameImage = save.AddComponent<Image>();
         shop.saveGameImage.sprite = shop.lockSave;
         shop.save_Object = Make("Save_Prompt");
@@ -215,6 +223,7 @@ public static class Scenes
         x2.x2_Earn_Gold_Text = Text("X2_Gold");
         x2.totalGold_Text = Text("X2_Total");
         x2.gamecon = game;
+        clicks["X_2_Ball ShowAd"] = x2.freeGold_Button;
     }
 
     static void Z_Earn_Ball()
@@ -260,6 +269,7 @@ public static class Scenes
         {
             Z_Loop_BackGround tile = Make("Background_" + (i + 1), "Untagged", i * 27.75f).AddComponent<Z_Loop_BackGround>();
             tile.player_Object = hero.transform;
+            tile.gameObject.AddComponent<SpriteRenderer>().sprite = new Sprite { name = "Background_Tile" };
         }
 
         Z_X2_Ball x2 = Add<Z_X2_Ball>("Z_X2_Ball");
@@ -268,5 +278,6 @@ public static class Scenes
         x2.x2_Earn_Gold_Text = player.ball_X2_Text;
         x2.totalGold_Text = player.ball_Total_Text;
         x2.z_PlayerCon = player;
+        clicks["Z_X2_Ball ShowAd"] = x2.freeGold_Button;
     }
 }

@@ -24,4 +24,21 @@ public class StartTests
         Assert.Contains("Player: animator Attack 1 at (-6, -2.6, 0)\n", screen);
         Assert.Equal("no object Nobody\n", Host.Line("Nobody Attack"));
     }
+
+    [Fact]
+    public void Tap_on_a_locked_shop_button_buys_nothing_until_affordable()
+    {
+        Fresh("Menu");
+        Send("Upgrades_Shop Mana");
+        Assert.Equal("Health_Button: button off\n", Host.Line("Upgrades_Shop Health"));
+        Send("Upgrades_Shop SaveGame");
+        Assert.Equal("0", Text("Shop_Gold"));
+        Assert.Equal("Lvl +0", Text("Health_Level"));
+        Assert.Equal(0, UnityEngine.PlayerPrefs.GetInt("HEALTH"));
+        Assert.Equal(0, UnityEngine.PlayerPrefs.GetInt("TOTALGOLD"));
+        UnityEngine.PlayerPrefs.SetInt("TOTALGOLD", 50);
+        Host.Load("Menu");
+        Send("Upgrades_Shop Health");
+        Assert.Equal("Lvl +1", Text("Health_Level"));
+    }
 }
