@@ -59,6 +59,8 @@ public static class Host
     {
         var screen = new StringBuilder();
         foreach (GameObject go in Engine.objects.Where(o => o.activeSelf).ToArray())
+        {
+            string at = "at " + go.transform.position;
             foreach (Component c in go.Components)
             {
                 string shown = c switch
@@ -68,17 +70,18 @@ public static class Host
                     Image i => "image fill " + i.fillAmount + (i.sprite != null ? " sprite " + i.sprite.name : "") + (i.enabled ? "" : " off"),
                     Button b => "button " + (b.enabled ? "on" : "off"),
                     Canvas v => "canvas " + (v.enabled ? "on" : "off"),
-                    Animator a => "animator " + (a.lastTrigger ?? "-") + " at " + a.transform.position
+                    Animator a => "animator " + (a.lastTrigger ?? "-") + " " + at
                         + (a.runtimeAnimatorController != null ? " controller " + a.runtimeAnimatorController.name : ""),
-                    Camera => "camera at " + go.transform.position,
-                    SpriteRenderer r => "sprite " + (r.sprite != null ? r.sprite.name : "-") + " at " + go.transform.position,
-                    Collider2D when go.GetComponent<Animator>() == null => "at " + go.transform.position,
+                    Camera => "camera " + at,
+                    SpriteRenderer r => "sprite " + (r.sprite != null ? r.sprite.name : "-") + " " + at,
+                    Collider2D when go.GetComponent<Animator>() == null => at,
                     Show_Inter_Ads ads => "interstitial " + (ads.interstitial == null ? "none" : ads.interstitial.state),
                     _ => null,
                 };
                 if (shown != null)
                     screen.Append(go.name).Append(": ").Append(shown).Append('\n');
             }
+        }
         if (AudioMixerSnapshot.current != null)
             screen.Append("music: ").Append(AudioMixerSnapshot.current.name).Append('\n');
         return screen.ToString();
