@@ -133,11 +133,11 @@ public class Bot_Boss : MonoBehaviour
             is_Active_Ani = true;
         }
 
-        // The Wall check runs even after an explosion has started in the same call, and then hides
-        // the bot without End_Exploy. Its collider stays disabled, and is_Active_Ani stays true
-        // until Run_Bot fires again.
+        // The Wall check hides the bot without End_Exploy. is_Active_Ani is set so a bot taken
+        // from the pool again waits for Run_Bot.
         if(other.tag == "Wall")
         {
+            is_Active_Ani = true;
             transform.position = new Vector3(-100.0f, 0.0f, 0.0f);
             this.gameObject.SetActive(false);
         }

@@ -172,6 +172,7 @@ public class GameController : MonoBehaviour {
 		totalGold= PlayerPrefs.GetInt("TOTALGOLD");
 		totalGold = totalGold + currentGold;
 		PlayerPrefs.SetInt("TOTALGOLD",totalGold);
+		PlayerPrefs.Save();
 		//text....
 		earnGold[1].text = ""+currentGold;
 		totalGoldText[0].text = ""+totalGold;

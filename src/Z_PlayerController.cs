@@ -260,6 +260,7 @@ public class Z_PlayerController : MonoBehaviour
                 case 1:
                     current_Saiyan_Level = 2;
                     ani.runtimeAnimatorController = Resources.Load("Z_Ball/Z_SS2/Z_Player_2") as RuntimeAnimatorController;
+                    ani.SetTrigger("Run");
                     break;
                 case 2:
                     current_Saiyan_Level = 3;

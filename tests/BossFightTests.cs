@@ -262,8 +262,13 @@ public class BossFightTests
         GameObject walker = Engine.Find("Helper_3");
         Send("Helper_3 OnTriggerEnter2D Wall");
         Assert.False(walker.activeSelf);
-        Send("Boss Add_Bot_Spect_Skill");
-        Host.Wait(0.1f);
+        Send("Boss Add_Bot_Spect_Skill", "Boss Add_Bot_Spect_Skill", "Boss Add_Bot_Spect_Skill");
+        Vector3 spawn = walker.transform.position;
+        Host.Wait(1);
+        Assert.Same(walker, Engine.Find("Helper_3"));
+        Send("Helper_3 OnTriggerEnter2D Player");
+        Assert.Equal(spawn, walker.transform.position);
+        Assert.True(Get<BoxCollider2D>("Helper_3").enabled);
         Send("Helper_3 Run_Bot", "Helper_3 OnTriggerEnter2D Player");
         Assert.Equal("Exploy", Trigger("Helper_3"));
         Assert.False(Get<BoxCollider2D>("Helper_3").enabled);
