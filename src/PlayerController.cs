@@ -171,101 +171,101 @@ public class PlayerController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Sets ball damage from power x and the upgrade level. A level outside 1 to 6 leaves damage
-	/// and mana cost unchanged, so the cost stays 0 until a valid level is read. With x = 300 at
+	/// Sets ball damage from the power and the upgrade level. A level outside 1 to 6 leaves damage
+	/// and mana cost unchanged, so the cost stays 0 until a valid level is read. With power 300 at
 	/// level 1 the damage is 300/3 + 50 = 150.
 	/// </summary>
-	void Check_Level_Ball(int x)
+	void Check_Level_Ball(int power)
 	{
 		switch (level_Ball) {
 		case 1:
-			ball_Skill = x/3 + 50;
+			ball_Skill = power/3 + 50;
 			ball_Mana_Lost = 50;
 			break;
 		case 2:
-			ball_Skill = x/3 + 70;
+			ball_Skill = power/3 + 70;
 			ball_Mana_Lost = 55;
 			break;
 		case 3:
-			ball_Skill = x/3 + 100;
+			ball_Skill = power/3 + 100;
 			ball_Mana_Lost = 65;
 			break;
 		case 4:
-			ball_Skill = x/3 + 140;
+			ball_Skill = power/3 + 140;
 			ball_Mana_Lost = 75;
 			break;
 		case 5:
-			ball_Skill = x/3 + 190;
+			ball_Skill = power/3 + 190;
 			ball_Mana_Lost = 90;
 			break;
 		case 6:
-			ball_Skill = x/3 + 250;
+			ball_Skill = power/3 + 250;
 			ball_Mana_Lost = 110;
 			break;
 		}
 	}
 	/// <summary>
-	/// With x = 300 at level 1 the damage is 300*2 + 1000 = 1600. Levels outside 1 to 6 leave the
+	/// With power 300 at level 1 the damage is 300*2 + 1000 = 1600. Levels outside 1 to 6 leave the
 	/// previous values.
 	/// </summary>
-	void Check_Level_BigBoom(int x)
+	void Check_Level_BigBoom(int power)
 	{
 		switch (level_BigBoom) {
 		case 1:
-			bigBoom_Skill = x*2 + 1000;
+			bigBoom_Skill = power*2 + 1000;
 			bigBoom_Mana_Lost = 60;
 			break;
 		case 2:
-			bigBoom_Skill = x*2 + 1500;
+			bigBoom_Skill = power*2 + 1500;
 			bigBoom_Mana_Lost = 70;
 			break;
 		case 3:
-			bigBoom_Skill = x*2 + 2200;
+			bigBoom_Skill = power*2 + 2200;
 			bigBoom_Mana_Lost = 85;
 			break;
 		case 4:
-			bigBoom_Skill = x*2 + 3000;
+			bigBoom_Skill = power*2 + 3000;
 			bigBoom_Mana_Lost = 100;
 			break;
 		case 5:
-			bigBoom_Skill = x*2 + 4000;
+			bigBoom_Skill = power*2 + 4000;
 			bigBoom_Mana_Lost = 120;
 			break;
 		case 6:
-			bigBoom_Skill = x*2 + 5500;
+			bigBoom_Skill = power*2 + 5500;
 			bigBoom_Mana_Lost = 140;
 			break;
 		}
 	}
 	/// <summary>
-	/// With x = 300 at level 1 the damage is 300/3 + 5 = 105. Levels outside 1 to 6 leave the
+	/// With power 300 at level 1 the damage is 300/3 + 5 = 105. Levels outside 1 to 6 leave the
 	/// previous values.
 	/// </summary>
-	void Check_Level_Kame(int x)
+	void Check_Level_Kame(int power)
 	{
 		switch (level_Kame) {
 		case 1:
-			kame_Skill = x/3 + 5;
+			kame_Skill = power/3 + 5;
 			kame_Mana_Lost = 80;
 			break;
 		case 2:
-			kame_Skill = x/3 + 20;
+			kame_Skill = power/3 + 20;
 			kame_Mana_Lost = 95;
 			break;
 		case 3:
-			kame_Skill = x/3 + 40;
+			kame_Skill = power/3 + 40;
 			kame_Mana_Lost = 110;
 			break;
 		case 4:
-			kame_Skill = x/3 + 60;
+			kame_Skill = power/3 + 60;
 			kame_Mana_Lost = 130;
 			break;
 		case 5:
-			kame_Skill = x/3 + 90;
+			kame_Skill = power/3 + 90;
 			kame_Mana_Lost = 150;
 			break;
 		case 6:
-			kame_Skill = x/3 + 130;
+			kame_Skill = power/3 + 130;
 			kame_Mana_Lost = 180;
 			break;
 		}
@@ -777,17 +777,17 @@ public class PlayerController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Refills health and mana, then recomputes the skill values from the new power x. With x = 360
+	/// Refills health and mana, then recomputes the skill values from the new power. With power 360
 	/// at ball level 1 the ball does 360/3 + 50 = 170.
 	/// </summary>
-	void Next_SuperSaiyan_Fornt(int x)
+	void Next_SuperSaiyan_Fornt(int power)
 	{
 		current_Player_Health = start_Health;
 		current_Player_Mana = start_Mana;
-		Check_Level_Ball (x);
-		Check_Level_BigBoom (x);
-		Check_Level_Kame (x);
-		damage_Player = x;
+		Check_Level_Ball (power);
+		Check_Level_BigBoom (power);
+		Check_Level_Kame (power);
+		damage_Player = power;
 		damageText.text = "Power: " + damage_Player;
 	}
 

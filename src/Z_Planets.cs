@@ -61,12 +61,12 @@ public class Z_Planets : MonoBehaviour
         }
     }
     /// <summary>
-    /// a is the meter value at the tap. It can sit slightly below 0 or above 100, because the meter
-    /// passes its limit by one step before reversing.
+    /// force is the meter value at the tap. It can sit slightly below 0 or above 100, because the
+    /// meter passes its limit by one step before reversing.
     /// </summary>
-    public void Strike_Planet(float a)
+    public void Strike_Planet(float force)
     {
-        force_Clrack = a;
+        force_Clrack = force;
         Clrack_Piece();
     }
 
@@ -214,16 +214,16 @@ public class Z_Planets : MonoBehaviour
     }
 
     /// <summary>
-    /// a is the explosion tier, 1 to 4, and b is the percentage to count up to. Rewards rise with
-    /// the tier and with how many planets this run has destroyed.
+    /// tier is the explosion tier, 1 to 4, and percent is the percentage to count up to. Rewards
+    /// rise with the tier and with how many planets this run has destroyed.
     /// </summary>
-    private void Next_Planets(int a, float b)
+    private void Next_Planets(int tier, float percent)
     {
         // Incremented before the lookups, so the first explosion counts as 1 and the >= 0 checks
         // never exclude anything. Example: a tier-3 hit on the seventh planet earns 5 balls.
         planet_Number_Destroy += 1;
 
-        switch (a)
+        switch (tier)
         {
             case 1:
                 if (planet_Number_Destroy >= 0 && planet_Number_Destroy < 5)
@@ -257,7 +257,7 @@ public class Z_Planets : MonoBehaviour
                 // Random.Range with ints excludes the upper bound, so this shows 21 to 30. The Pow
                 // figure is only text and feeds no total.
                 pow_Text.text = "" + Random.Range(21, 31) + " Pow";
-                phantram_Int = (int)b;
+                phantram_Int = (int)percent;
 
                 break;
             case 2:
@@ -289,7 +289,7 @@ public class Z_Planets : MonoBehaviour
                 is_phantram_Run = true;
                 phantram_Text.text = "0";
                 pow_Text.text = "" + Random.Range(31, 40) + " Pow";
-                phantram_Int = (int)b;
+                phantram_Int = (int)percent;
 
                 break;
             case 3:
@@ -322,7 +322,7 @@ public class Z_Planets : MonoBehaviour
                 is_phantram_Run = true;
                 phantram_Text.text = "0";
                 pow_Text.text = "" + Random.Range(42, 51) + " Pow";
-                phantram_Int = (int)b;
+                phantram_Int = (int)percent;
 
                 break;
             case 4:
@@ -354,7 +354,7 @@ public class Z_Planets : MonoBehaviour
                 is_phantram_Run = true;
                 phantram_Text.text = "0";
                 pow_Text.text = "" + Random.Range(53, 68) + " Pow";
-                phantram_Int = (int)b;
+                phantram_Int = (int)percent;
 
                 break;
             default:

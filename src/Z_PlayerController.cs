@@ -205,11 +205,11 @@ public class Z_PlayerController : MonoBehaviour
             saiyan_Slider.value = current_Saiyan_Pow;
         }
     }
-    public void Earn_Ball(int a)
+    public void Earn_Ball(int balls)
     {
         // Only the run count changes here; total_Ball and the saved value change when the run is
         // lost.
-        current_Ball += a;
+        current_Ball += balls;
         z_Ball_Text.text = "" + current_Ball;
 
     }
