@@ -374,11 +374,11 @@ public class PlayerController : MonoBehaviour {
 		// When both directions are held neither branch runs, so the hero stands still.
 		if (isMove_Right == true && isMove_Left == false) {
 			transform.localScale = new Vector3 (1 , 1 , 1);
-			transform.position += Vector3.right * 5 * Time.deltaTime;
+			transform.position += Vector3.right * moveSpeed * Time.deltaTime;
 		}
 		if (isMove_Right == false && isMove_Left == true) {
 			transform.localScale = new Vector3 (-1 , 1 , 1);
-			transform.position += Vector3.left * 5 * Time.deltaTime;
+			transform.position += Vector3.left * moveSpeed * Time.deltaTime;
 		}
 
 		if (isMove_Left || isMove_Right) {

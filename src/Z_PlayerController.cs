@@ -77,7 +77,7 @@ public class Z_PlayerController : MonoBehaviour
         is_Up_Saiyan = false;
         current_Saiyan_Pow = 0;
         next_Pow_Saiyan_Level = 100;
-        saiyan_Slider.maxValue = 100;
+        saiyan_Slider.maxValue = next_Pow_Saiyan_Level;
         is_Saiyan_Run = false;
 
         force_Clrack = 0;
