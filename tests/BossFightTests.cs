@@ -297,7 +297,10 @@ public class BossFightTests
     {
         Begin(1);
         for (int hit = 0; hit < 300 && Engine.Find("Coin").activeSelf == false; hit++)
+        {
+            Game().current_Boss_Health = 10000;
             Send("Boss OnTriggerEnter2D Player_Attack");
+        }
         GameObject coin = Engine.Find("Coin");
         Assert.True(coin.activeSelf);
         Assert.Equal(6, coin.transform.position.y);
